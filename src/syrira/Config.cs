@@ -28,6 +28,21 @@ namespace syrira
             }
         }
 
+        /// <summary>
+        /// 升级信息的地址
+        /// </summary>
+        public string UpdateUrl
+        {
+            get
+            {
+                string url = "";
+                if (configFile.ReadConfig("Version", "UpdateUrl", ref url))
+                    return url;
+                else
+                    return "http://update.player.example/mini/version.xml";
+            }
+        }
+
         public bool HideYgDeskOnStart
         {
             get

@@ -61,6 +61,7 @@ namespace syrira
             this.ygDeskArea.Size = new System.Drawing.Size(400, 550);
             this.ygDeskArea.TabIndex = 7;
             this.ygDeskArea.Visible = false;
+            this.ygDeskArea.SizeChanged += new System.EventHandler(this.ygDeskArea_SizeChanged);
             // ygPlayer
             this.ygPlayer.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
