@@ -20,7 +20,7 @@ namespace syrira
             string url;
             try
             {
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Program.config.UpdateUrl);
+                WebRequest request = WebRequest.Create(Program.config.UpdateUrl);
                 request.Timeout = 5000;
                 XmlDocument doc = new XmlDocument { XmlResolver = null };
                 using (WebResponse response = request.GetResponse())
