@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Windows.Forms;
 using Xunit;
 using Where = syrira.MiniRender.WhereIsTheMouse.Where;
 
@@ -42,12 +41,7 @@ namespace syrira.Tests
             UiThread.Run(() =>
             {
                 Mini mini = UiThread.ConnectedBar();
-                System.Action<int> click = x =>
-                {
-                    UiThread.Raise(mini, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, x, 32, 0));
-                    UiThread.Raise(mini, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, 32, 0));
-                    UiThread.Raise(mini, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x, 32, 0));
-                };
+                System.Action<int> click = x => UiThread.ClickBar(mini, x, 32);
                 int left = Program.render.VolumeButtonX;
                 double volume = Program.commander.Volume;
                 if (volume < 0.2 || volume > 0.8)

@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using System.Windows.Forms;
 using AxShockwaveFlashObjects;
 using Xunit;
 
@@ -8,13 +7,6 @@ namespace syrira.Tests
 {
     public class PlayerLinkTests
     {
-        private static void ClickBar(Mini mini, int x, int y)
-        {
-            UiThread.Raise(mini, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, x, y, 0));
-            UiThread.Raise(mini, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
-            UiThread.Raise(mini, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
-        }
-
         [Fact]
         public void ClickingTheBarCommandsThePlayerAndShowsItsAnswer()
         {
@@ -25,16 +17,16 @@ namespace syrira.Tests
                 int y = 12 + Program.render.blankHeight;
 
                 PlayerStatus before = Program.commander.State;
-                ClickBar(mini, layout.PlayButtonArea.X + 12, y);
+                UiThread.ClickBar(mini, layout.PlayButtonArea.X + 12, y);
                 UiThread.PumpUntil(() => Program.commander.State != before);
                 Assert.Equal(before == PlayerStatus.started ? PlayerStatus.paused : PlayerStatus.started, Program.commander.State);
 
                 string song = Program.commander.SongInfo;
-                ClickBar(mini, layout.NextButtonArea.X + 12, y);
+                UiThread.ClickBar(mini, layout.NextButtonArea.X + 12, y);
                 UiThread.PumpUntil(() => Program.commander.SongInfo != song);
                 Assert.Equal(Program.commander.SongInfo, UiThread.Field<string>(Program.render, "text"));
 
-                ClickBar(mini, layout.StarButtonArea.X + 12, y);
+                UiThread.ClickBar(mini, layout.StarButtonArea.X + 12, y);
                 UiThread.PumpUntil(() => Program.commander.IsStaredSong);
             });
         }

@@ -129,6 +129,16 @@ namespace syrira.Tests
         }
 
         /// <summary>
+        /// A left click on the bar: the pointer moves there, presses and lets go.
+        /// </summary>
+        public static void ClickBar(Mini mini, int x, int y)
+        {
+            Raise(mini, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, x, y, 0));
+            Raise(mini, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+            Raise(mini, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+        }
+
+        /// <summary>
         /// Answers every message box that opens while the action runs with the button of the
         /// given text, and returns their texts.
         /// </summary>
