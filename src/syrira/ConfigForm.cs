@@ -304,6 +304,12 @@ namespace syrira
             Program.config.SaveHotkey(Hotkey.HotKeyFunctions.Star, this.textBox7.Tag.ToString());
             Program.config.SaveHotkey(Hotkey.HotKeyFunctions.Start1gDesk, this.textBox8.Tag.ToString());
 
+            // What is applied becomes what cancel restores.
+            isDependOn1gStyle = Program.config.IsDependOnPlayer;
+            foreColorValue = Program.config.ForeColor;
+            backColorValue = Program.config.BackColor;
+            transparent = Program.config.Transparent;
+
             IsChanged = false;
         }
 

@@ -500,6 +500,7 @@ namespace syrira
             if (functionType == Hotkey.HotKeyFunctions.Start1gDesk)
             {
                 OpenYgDesk();
+                return;
             }
             else if (functionType == Hotkey.HotKeyFunctions.HideOrShow)
             {
@@ -740,7 +741,7 @@ namespace syrira
                     // toward the saved location. For example, tempX = 240 gives a step of 240 / 12
                     // = 20 px, and tempX = -5 gives -1 px.
                     moveSize = new Size(Math.Sign(tempX) * Math.Max(1, Math.Abs(tempX) / 12)
-                        , Math.Sign(tempY) * Math.Max(1, Math.Abs(tempY)) / 12);
+                        , Math.Sign(tempY) * Math.Max(1, Math.Abs(tempY) / 12));
                     break;
 
                 case States.Loading:

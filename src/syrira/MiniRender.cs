@@ -518,6 +518,7 @@ namespace syrira
                 g.DrawString(toolTipAnimation.Text, font, inBursh, drawRect, textFormat);
                 outPen.Dispose();
                 inBursh.Dispose();
+                outPath.Dispose();
             }
         }
 
@@ -940,7 +941,7 @@ namespace syrira
                     starButtonArea = new Rectangle(1, 0, 25, 25);
                 else
                     starButtonArea = new Rectangle(-100, 0, 0, 0);
-                closeButtonArea = new Rectangle(width - closeButtonArea.Width - 3, 2, 12, 12);
+                closeButtonArea = new Rectangle(width - 12 - 3, 2, 12, 12);
                 if (width >= 50)
                 {
                     // Play and next form a 50 px pair centred in the strip: at width 300, play
@@ -958,7 +959,7 @@ namespace syrira
                         closeButtonArea.X = -100;
                 }
                 if (width > 180)
-                    volumeButtonArea = new Rectangle(width - closeButtonArea.Width - volumeButtonArea.Width-1, 1, 52, 25);
+                    volumeButtonArea = new Rectangle(width - closeButtonArea.Width - 52 - 1, 1, 52, 25);
                 else
                     volumeButtonArea.X = -100;
 

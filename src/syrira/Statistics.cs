@@ -24,7 +24,7 @@ namespace syrira
             browser.Size = new System.Drawing.Size(1, 1);
             browser.ScrollBarsEnabled = false;
             browser.Visible = false;
-            browser.ScriptErrorsSuppressed = false;
+            browser.ScriptErrorsSuppressed = true;
 
             // The browser must belong to a form so it gets a window handle and can navigate.
             mini.Controls.Add(browser);

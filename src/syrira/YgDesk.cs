@@ -265,7 +265,7 @@ namespace syrira
             this.isPlayerRunning = true;
             this.xmlDoc.RemoveAll();
             this.xmlDoc.LoadXml(e.request);
-            string value = this.xmlDoc.DocumentElement.SelectSingleNode("arguments").SelectSingleNode("string").InnerText;
+            string value = this.xmlDoc.DocumentElement.SelectSingleNode("arguments")?.SelectSingleNode("string")?.InnerText;
             // The root's first attribute names the call, and only windowCaption is acted on.
             string key = this.xmlDoc.DocumentElement.Attributes[0].InnerText;
             string key2 = key;

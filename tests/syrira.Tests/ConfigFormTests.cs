@@ -101,6 +101,20 @@ namespace syrira.Tests
         }
 
         [Fact]
+        public void CancelAfterApplyKeepsWhatWasApplied()
+        {
+            UiThread.Run(() =>
+            {
+                UiThread.ConnectedBar("<Theme><Transparent>120</Transparent></Theme>");
+                ConfigForm form = ShowForm();
+                Get<CtTrackBar>(form, "ctTrackBar1").Value = 30;
+                UiThread.Raise(Get<CtButton>(form, "apply"), "OnClick", EventArgs.Empty);
+                UiThread.Raise(Get<CtButton>(form, "ctButton2"), "OnClick", EventArgs.Empty);
+                Assert.Equal(30, Program.config.Transparent);
+            });
+        }
+
+        [Fact]
         public void RestoreDefaultsPutsTheDefaultHotkeysBack()
         {
             UiThread.Run(() =>

@@ -14,6 +14,10 @@ namespace syrira.Tests
                 MiniRender render = new MiniRender(UiThread.ConnectedBar());
                 System.Func<int, int, Where> at = (x, y) => { render.MousePosition = new Point(x, y); return render.MouseWhere; };
 
+                // The first layout, made at the default width of 300, already places close and volume.
+                Assert.Equal(Where.OnCloseArea, at(290, 5));
+                Assert.Equal(235, render.VolumeButtonX);
+
                 render.Width = 100;
                 Assert.Equal(Where.OnBlankArea, at(13, 12));
                 Assert.Equal(Where.OnPlayArea, at(37, 12));

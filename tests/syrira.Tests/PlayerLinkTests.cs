@@ -110,6 +110,11 @@ namespace syrira.Tests
                 UiThread.ConnectedBar();
                 YgDesk desk = Program.ygDesk;
                 UiThread.PumpUntil(() => desk.Text == Program.commander.SongInfo + " - 桌面亦歌[mini版]");
+
+                // A call with no string argument is not a caption and leaves the title alone.
+                typeof(YgDesk).GetMethod("ygPlayer_FlashCall", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(desk, new object[] { null,
+                    new _IShockwaveFlashEvents_FlashCallEvent("<invoke name=\"ready\" returntype=\"xml\"><arguments></arguments></invoke>") });
+                Assert.Equal(Program.commander.SongInfo + " - 桌面亦歌[mini版]", desk.Text);
             });
         }
     }

@@ -63,6 +63,7 @@ namespace ValriMex.NET.Controls
       RectangleF textRect = new RectangleF(imageWidth == 0 ? 0 : left + imageWidth, 0, imageWidth == 0 ? Width : textSize.Width + 1, Height);
       using (SolidBrush brush = new SolidBrush(disabled ? Color.Gray : ForeColor))
         g.DrawString(text, Font, brush, textRect, sf);
+      sf.Dispose();
     }
     #endregion
     #region 属性器

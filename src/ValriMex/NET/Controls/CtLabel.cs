@@ -67,7 +67,8 @@ namespace ValriMex.NET.Controls
       if (BackgroundImage == null)
         base.OnPaintBackground(e);
       if (backFillColor != Color.Transparent)
-        e.Graphics.FillPath(new SolidBrush(backFillColor), borderPath);
+        using (SolidBrush fill = new SolidBrush(backFillColor))
+          e.Graphics.FillPath(fill, borderPath);
       if (BackgroundImage != null)
         base.OnPaintBackground(e);
     }
@@ -88,7 +89,9 @@ namespace ValriMex.NET.Controls
         sf.FormatFlags = StringFormatFlags.DirectionRightToLeft;
       // Text is laid out over the whole control, not inside the border.
       Rectangle rf = new Rectangle(0, 0, Width, Height);
-      g.DrawString(Text, Font, new SolidBrush(ForeColor), rf, sf);
+      using (SolidBrush brush = new SolidBrush(ForeColor))
+        g.DrawString(Text, Font, brush, rf, sf);
+      sf.Dispose();
     }
     private void CtLabel_SizeChanged(object sender, System.EventArgs e)
     {
@@ -110,8 +113,10 @@ namespace ValriMex.NET.Controls
       if (borderWidth != 0)
       {
         if (isShadowAble)
-          g.DrawPath(new Pen(Color.FromArgb(50, MagicColor.ColorDrift(borderColor, -80)), 2), shadowPath);
-        g.DrawPath(new Pen(borderColor, borderWidth), borderPath);
+          using (Pen shadow = new Pen(Color.FromArgb(50, MagicColor.ColorDrift(borderColor, -80)), 2))
+            g.DrawPath(shadow, shadowPath);
+        using (Pen pen = new Pen(borderColor, borderWidth))
+          g.DrawPath(pen, borderPath);
       }
     }
     protected override void Dispose(bool disposing)
@@ -119,6 +124,11 @@ namespace ValriMex.NET.Controls
       if (disposing && components != null)
         components.Dispose();
       base.Dispose(disposing);
+      if (disposing)
+      {
+        borderPath.Dispose();
+        shadowPath.Dispose();
+      }
     }
     private void InitializeComponent()
     {
@@ -195,7 +205,8 @@ namespace ValriMex.NET.Controls
     /// </summary>
     public int BorderWidth
     {
-      set { borderWidth = value; Invalidate(); }
+      // Rebuilds both paths, since they are inset by the width.
+      set { borderWidth = value; CtLabel_SizeChanged(null, null); Invalidate(); }
       get { return borderWidth; }
     }
     /// <summary>

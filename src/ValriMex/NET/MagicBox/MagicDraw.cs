@@ -60,6 +60,7 @@ namespace ValriMex.NET.MagicBox
                     Region region = new Region(new Rectangle(x, y, width, height));
                     g.FillRegion(brush, region);
                     brush.Dispose();
+                    region.Dispose();
                     break;
                 case ImageLayout.Zoom:
                     // Zoom keeps the aspect ratio by fitting the width only; a 200x100 image in a
