@@ -112,14 +112,14 @@ namespace syrira
         {
             get
             {
-                int temp = 10;
+                int temp = (int)WhenClose1gDesk.Results.None;
                 // This property and several others use section "Common", while others use
                 // "Comman". These are different XML sections, so a key must always be read and
                 // written under the same spelling.
                 if (configFile.ReadConfig("Common", "YgDeskCloseType", ref temp))
                     return temp;
                 else
-                    return 10;
+                    return (int)WhenClose1gDesk.Results.None;
             }
             set
             {

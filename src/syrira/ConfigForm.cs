@@ -149,13 +149,13 @@ namespace syrira
 
             switch (Program.config.YegDeskCloseType)
             {
-                case 0:
+                case (int)WhenClose1gDesk.Results.Hide:
                     this.radioButton10.Checked = true;
                     break;
-                case 2:
+                case (int)WhenClose1gDesk.Results.Exit:
                     this.radioButton12.Checked = true;
                     break;
-                case 1:
+                case (int)WhenClose1gDesk.Results.Close:
                     this.radioButton11.Checked = true;
                     break;
                 default:
@@ -285,10 +285,10 @@ namespace syrira
 
             Program.config.Desk1gTransparent = this.ctTrackBar8.Value;
 
-            if (this.radioButton10.Checked) Program.config.YegDeskCloseType = 0;
-            else if (this.radioButton11.Checked) Program.config.YegDeskCloseType = 1;
-            else if (this.radioButton12.Checked) Program.config.YegDeskCloseType = 2;
-            else if (this.radioButton13.Checked) Program.config.YegDeskCloseType = 10;
+            if (this.radioButton10.Checked) Program.config.YegDeskCloseType = (int)WhenClose1gDesk.Results.Hide;
+            else if (this.radioButton11.Checked) Program.config.YegDeskCloseType = (int)WhenClose1gDesk.Results.Close;
+            else if (this.radioButton12.Checked) Program.config.YegDeskCloseType = (int)WhenClose1gDesk.Results.Exit;
+            else if (this.radioButton13.Checked) Program.config.YegDeskCloseType = (int)WhenClose1gDesk.Results.None;
 
             Program.config.HideYgDeskOnStart = this.checkBox3.Checked;
 
@@ -418,28 +418,28 @@ namespace syrira
         /// </summary>
         private void ctButton1_Click(object sender, EventArgs e) // 恢复默认已设置
         {
-            this.textBox9.Tag = Hotkey.DefaultHotkey[5];
+            this.textBox9.Tag = Hotkey.DefaultHotkey[(int)Hotkey.HotKeyFunctions.HideOrShow];
             this.textBox9.Text = Hotkey.BetterHotkeyName(this.textBox9.Tag.ToString());
 
-            this.textBox2.Tag = Hotkey.DefaultHotkey[1];
+            this.textBox2.Tag = Hotkey.DefaultHotkey[(int)Hotkey.HotKeyFunctions.PlayOnOff];
             this.textBox2.Text = Hotkey.BetterHotkeyName(this.textBox2.Tag.ToString());
 
-            this.textBox3.Tag = Hotkey.DefaultHotkey[0];
+            this.textBox3.Tag = Hotkey.DefaultHotkey[(int)Hotkey.HotKeyFunctions.NextSong];
             this.textBox3.Text = Hotkey.BetterHotkeyName(this.textBox3.Tag.ToString());
 
-            this.textBox4.Tag = Hotkey.DefaultHotkey[3];
+            this.textBox4.Tag = Hotkey.DefaultHotkey[(int)Hotkey.HotKeyFunctions.VolumeDown];
             this.textBox4.Text = Hotkey.BetterHotkeyName(this.textBox4.Tag.ToString());
 
-            this.textBox6.Tag = Hotkey.DefaultHotkey[2];
+            this.textBox6.Tag = Hotkey.DefaultHotkey[(int)Hotkey.HotKeyFunctions.VolumeUp];
             this.textBox6.Text = Hotkey.BetterHotkeyName(this.textBox6.Tag.ToString());
 
-            this.textBox5.Tag = Hotkey.DefaultHotkey[6];
+            this.textBox5.Tag = Hotkey.DefaultHotkey[(int)Hotkey.HotKeyFunctions.Mute];
             this.textBox5.Text = Hotkey.BetterHotkeyName(this.textBox5.Tag.ToString());
 
-            this.textBox7.Tag = Hotkey.DefaultHotkey[7];
+            this.textBox7.Tag = Hotkey.DefaultHotkey[(int)Hotkey.HotKeyFunctions.Star];
             this.textBox7.Text = Hotkey.BetterHotkeyName(this.textBox7.Tag.ToString());
 
-            this.textBox8.Tag = Hotkey.DefaultHotkey[4];
+            this.textBox8.Tag = Hotkey.DefaultHotkey[(int)Hotkey.HotKeyFunctions.Start1gDesk];
             this.textBox8.Text = Hotkey.BetterHotkeyName(this.textBox8.Tag.ToString());
         }
 

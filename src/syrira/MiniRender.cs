@@ -1267,7 +1267,7 @@ namespace syrira
                     if (frameCount < 150)
                         return 255;
                     else
-                        return 255 * (200 - frameCount) / 51;
+                        return 255 * (frameCountMax - frameCount) / 51;
                 }
             }
 

@@ -104,7 +104,7 @@ namespace syrira.Tests
                 Assert.Equal(2, again.YegDeskCloseType);
                 Assert.Equal(Color.FromArgb(255, 70, 130, 180), again.BackColor);
                 Assert.Equal("Control+Alt+S", again.GetHotKeyString(Hotkey.HotKeyFunctions.Star));
-                Assert.Equal(Hotkey.DefaultHotkey[0], again.GetHotKeyString(Hotkey.HotKeyFunctions.NextSong));
+                Assert.Equal(Hotkey.DefaultHotkey[(int)Hotkey.HotKeyFunctions.NextSong], again.GetHotKeyString(Hotkey.HotKeyFunctions.NextSong));
             });
         }
     }
