@@ -74,7 +74,7 @@ namespace syrira
                 configFile.WriteConfig("Program", "Desk1gTransparent", value.ToString());
 
                 if (Program.ygDesk != null)
-                    Program.ygDesk.Opacity = (float)(value / 100f);
+                    Program.ygDesk.Opacity = value / 100f;
             }
         }
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using syrira.Properties;
 using ValriMex.NET.Controls;
 using ValriMex.NET.MagicBox;
-using System.Security.Cryptography;
 
 namespace syrira
 {
@@ -315,7 +314,7 @@ namespace syrira
 
         private void ctTrackBar1_OnValueChange(object sender, EventArgs e)
         {
-            Program.config.Transparent = (int)this.ctTrackBar1.Value;
+            Program.config.Transparent = this.ctTrackBar1.Value;
             IsChanged = true;
         }
 

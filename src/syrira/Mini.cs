@@ -396,9 +396,9 @@ namespace syrira
             if (Program.config.IsDependOnPlayer)
             {
                 // ColorStyle indexes both colour lists, so its value must lie within both.
-                Program.config.BackColor = YgCommander.BackColorList[(int)Program.commander.ColorStyle];
+                Program.config.BackColor = YgCommander.BackColorList[Program.commander.ColorStyle];
 
-                Program.config.ForeColor = YgCommander.ForeColorList[(int)Program.commander.ColorStyle];
+                Program.config.ForeColor = YgCommander.ForeColorList[Program.commander.ColorStyle];
                 render.RenderAll();
             }
         }
@@ -748,7 +748,7 @@ namespace syrira
                     // oldPoint holds the screen location captured when Loading began. The bar bobs
                     // up to 10 px above and below it, and sin(tick / 50) repeats about every 314
                     // ticks, roughly 3 s at 10 ms.
-                    this.Location = new Point(oldPoint.X, oldPoint.Y + (int)(10 * Math.Sin((double)((float)tick / 50))));
+                    this.Location = new Point(oldPoint.X, oldPoint.Y + (int)(10 * Math.Sin((float)tick / 50)));
                     SetBits(Properties.Resources.welcome);
                     break;
 
@@ -818,7 +818,7 @@ namespace syrira
             this.currentPos = e.Location;
             // The renderer's coordinates start below render.blankHeight, so the pointer is shifted
             // up by that amount.
-            render.MousePosition = currentPos - new Size(0, (int)render.blankHeight);
+            render.MousePosition = currentPos - new Size(0, render.blankHeight);
             // Within 4 px of either edge, and for the whole time a resize is active, the cursor
             // stays the resize arrow.
             if (e.Location.X < 4 || e.Location.X > this.Width - 4 || this.isSizeRightAble || this.isSizeLeftAble)

@@ -585,16 +585,14 @@ namespace syrira
                 }
                 else if (Program.commander.State != PlayerStatus.loading)
                 {
-                    var cts1 = (int)(Program.commander.CurrentTime / 60);
-                    var cts = cts1.ToString();
-                    cts1 =((int)Program.commander.CurrentTime % 60);
-                    var ctm = cts1.ToString();
+                    var minutes = ((int)(Program.commander.CurrentTime / 60)).ToString();
+                    var seconds = ((int)Program.commander.CurrentTime % 60).ToString();
                     // Minutes are space-padded and seconds zero-padded to two digits: 125.7 s
                     // gives " 2:05" and 605 s gives "10:05". An hour or more shows as 60 minutes
                     // and up.
-                    cts = cts.PadLeft(2, ' ');
-                    ctm = ctm.PadLeft(2, '0');
-                    outtxt = cts + @":" + ctm;
+                    minutes = minutes.PadLeft(2, ' ');
+                    seconds = seconds.PadLeft(2, '0');
+                    outtxt = minutes + @":" + seconds;
                 }
                 // The shadow colour is drawn one pixel right and down first, then the foreground
                 // on top of it.
@@ -1001,7 +999,7 @@ namespace syrira
 
             public float Progress
             {
-                get { return ((float)frameCount) / (float)maxFrameCount; }
+                get { return (float)frameCount / maxFrameCount; }
             }
             /// <summary>
             /// 设置是否鼠标在此区域

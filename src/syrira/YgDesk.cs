@@ -255,7 +255,6 @@ namespace syrira
                 return;
             }
             if (this.button1.Tag.Equals("close")) this.AbsoluteClose();
-            return;
         }
 
         private void ygPlayer_FlashCall(object sender, _IShockwaveFlashEvents_FlashCallEvent e)
@@ -268,10 +267,9 @@ namespace syrira
             string value = this.xmlDoc.DocumentElement.SelectSingleNode("arguments")?.SelectSingleNode("string")?.InnerText;
             // The root's first attribute names the call, and only windowCaption is acted on.
             string key = this.xmlDoc.DocumentElement.Attributes[0].InnerText;
-            string key2 = key;
-            if (key2 != null)
+            if (key != null)
             {
-                if (!(key2 == "windowCaption"))
+                if (key != "windowCaption")
                 {
                     return;
                 }
@@ -329,8 +327,7 @@ namespace syrira
                 if (this.OnYgDeskClosed != null) this.OnYgDeskClosed(null, null);
                 return;
             }
-            WhenClose1gDesk.Results result = WhenClose1gDesk.Results.Hide;
-            result = (WhenClose1gDesk.Results)Program.config.YegDeskCloseType;
+            WhenClose1gDesk.Results result = (WhenClose1gDesk.Results)Program.config.YegDeskCloseType;
             // None means no stored choice, so the user is asked. Ticking remember keeps the answer
             // for later closes.
             if (result == WhenClose1gDesk.Results.None)

@@ -99,8 +99,8 @@ namespace ValriMex.NET.Controls
       shadowPath.Reset();
       // Border path is inset by borderWidth, shadow path by 2 more pixels per side. At 50x13 with
       // width 1: border (1,1,48,11), shadow (3,3,44,7).
-      borderPath.AddPath(MagicDraw.DrawRoundRect((float)borderWidth, (float)borderWidth, (float)(Width - 2 * borderWidth), (float)(Height - 2 * borderWidth), (float)roundCornerRadius), true);
-      shadowPath.AddPath(MagicDraw.DrawRoundRect((float)(borderWidth + 2), (float)borderWidth + 2, (float)(Width - 2 * borderWidth - 4), (float)(Height - 2 * borderWidth - 4), (float)roundCornerRadius), true);
+      borderPath.AddPath(MagicDraw.DrawRoundRect(borderWidth, borderWidth, Width - 2 * borderWidth, Height - 2 * borderWidth, roundCornerRadius), true);
+      shadowPath.AddPath(MagicDraw.DrawRoundRect(borderWidth + 2, borderWidth + 2, Width - 2 * borderWidth - 4, Height - 2 * borderWidth - 4, roundCornerRadius), true);
       Invalidate();
     }
     protected void DrawBorder(Graphics g)
