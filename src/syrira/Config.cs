@@ -173,12 +173,12 @@ namespace syrira
         {
             get
             {
-                String gchrome = "";
+                String client = "";
                 // A saved value always wins. Otherwise the per-user Chrome install path for newer
                 // and then older Windows layouts is tried, and the web page address is the last
                 // fallback.
-                if (configFile.ReadConfig("Common", "Client", ref gchrome))
-                    return gchrome;
+                if (configFile.ReadConfig("Common", "Client", ref client))
+                    return client;
                 else if (File.Exists("C:\\Users\\" + Environment.UserName + "\\AppData\\Local\\Google\\Chrome\\Application\\chrome.exe"))
                     return "C:\\Users\\" + Environment.UserName + "\\AppData\\Local\\Google\\Chrome\\Application\\chrome.exe";
                 else if (File.Exists("c:\\Documents and Settings\\" + Environment.UserName + "\\Local Settings\\Application Data\\Google\\Chrome\\Application\\chrome.exe"))
@@ -199,9 +199,9 @@ namespace syrira
         {
             get
             {
-                String gargs = "";
-                if (configFile.ReadConfig("Common", "ClientArg", ref gargs))
-                    return gargs;
+                String clientArg = "";
+                if (configFile.ReadConfig("Common", "ClientArg", ref clientArg))
+                    return clientArg;
                 else if (File.Exists("C:\\Users\\" + Environment.UserName + "\\AppData\\Local\\Google\\Chrome\\Application\\chrome.exe")
                         || File.Exists("c:\\Documents and Settings\\" + Environment.UserName + "\\Local Settings\\Application Data\\Google\\Chrome\\Application\\chrome.exe"))
                     return "--app=\"http://1g1g.com/\"";

@@ -510,14 +510,14 @@ namespace syrira
                 GraphicsPath outPath = MagicDraw.DrawRoundRect(drawRect, 3);
                 int alpha = toolTipAnimation.Alpha;
                 Pen outPen = new Pen(Color.FromArgb(alpha, Program.config.BackColor));
-                SolidBrush inBursh = new SolidBrush(Color.FromArgb(alpha, Color.White));
+                SolidBrush inBrush = new SolidBrush(Color.FromArgb(alpha, Color.White));
                 g.SmoothingMode = SmoothingMode.HighQuality;
                 g.DrawPath(outPen, outPath);
-                g.FillPath(inBursh, outPath);
-                inBursh.Color = Color.FromArgb(alpha, Color.Black);
-                g.DrawString(toolTipAnimation.Text, font, inBursh, drawRect, textFormat);
+                g.FillPath(inBrush, outPath);
+                inBrush.Color = Color.FromArgb(alpha, Color.Black);
+                g.DrawString(toolTipAnimation.Text, font, inBrush, drawRect, textFormat);
                 outPen.Dispose();
-                inBursh.Dispose();
+                inBrush.Dispose();
                 outPath.Dispose();
             }
         }

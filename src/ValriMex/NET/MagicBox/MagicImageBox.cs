@@ -52,9 +52,9 @@ namespace ValriMex.NET.MagicBox
                 double setheight = 0;
                 double nowwidth = Convert.ToDouble(width);
                 double nowheight = Convert.ToDouble(height);
-                double mxt = Convert.ToDouble(maxwidth);
+                double mxw = Convert.ToDouble(maxwidth);
                 double mxh = Convert.ToDouble(maxheight);
-                if (nowwidth < mxt && nowheight < mxh)
+                if (nowwidth < mxw && nowheight < mxh)
                 {
                     setwidth = nowwidth;
                     setheight = nowheight;
@@ -63,7 +63,7 @@ namespace ValriMex.NET.MagicBox
                 {
                     // A wider aspect ratio than the bounds means width limits the fit; e.g.
                     // 800x400 within 200x200 gives 200x100.
-                    if (nowwidth / nowheight > mxt / mxh)
+                    if (nowwidth / nowheight > mxw / mxh)
                     {
                         setwidth = maxwidth;
                         setheight = (setwidth * nowheight) / nowwidth;
