@@ -540,10 +540,6 @@ namespace syrira
                     Program.commander.Command(Commands.saveCurrent);
                     render.RequestStar();
                     break;
-
-                case Hotkey.HotKeyFunctions.Start1gDesk:
-                    Start1gDesk();
-                    break;
             }
 
         }
