@@ -73,7 +73,6 @@ namespace Calbefen.Game.IO
         {
             if (!emable)
             {
-                value = string.Empty;
                 throw (new Exception("读取xml文件失败,检查路径: " + xmlPath));
             }
             bool b = false;
