@@ -75,17 +75,25 @@ namespace syrira
         private void ConfigForm_Shown(object sender, EventArgs e)
         {
             // Snapshot taken before RebackConfig, because the colour and transparency handlers
-            // write Program.config live; cancel restores these four values.
-            isDependOn1gStyle = Program.config.IsDependOnPlayer;
-            foreColorValue = Program.config.ForeColor;
-            backColorValue = Program.config.BackColor;
-            transparent = Program.config.Transparent;
+            // write Program.config live.
+            KeepForCancel();
 
             RebackConfig();
             Program.statis.Config();
             // Filling the controls raises their change handlers, so the dirty flag is cleared only
             // after RebackConfig.
             IsChanged = false;
+        }
+
+        /// <summary>
+        /// Remembers the four settings that are previewed live, which cancel restores.
+        /// </summary>
+        private void KeepForCancel()
+        {
+            isDependOn1gStyle = Program.config.IsDependOnPlayer;
+            foreColorValue = Program.config.ForeColor;
+            backColorValue = Program.config.BackColor;
+            transparent = Program.config.Transparent;
         }
 
         /// <summary>
@@ -304,10 +312,7 @@ namespace syrira
             Program.config.SaveHotkey(Hotkey.HotKeyFunctions.Start1gDesk, this.textBox8.Tag.ToString());
 
             // What is applied becomes what cancel restores.
-            isDependOn1gStyle = Program.config.IsDependOnPlayer;
-            foreColorValue = Program.config.ForeColor;
-            backColorValue = Program.config.BackColor;
-            transparent = Program.config.Transparent;
+            KeepForCancel();
 
             IsChanged = false;
         }
