@@ -267,14 +267,8 @@ namespace syrira
             string value = this.xmlDoc.DocumentElement.SelectSingleNode("arguments")?.SelectSingleNode("string")?.InnerText;
             // The root's first attribute names the call, and only windowCaption is acted on.
             string key = this.xmlDoc.DocumentElement.Attributes[0].InnerText;
-            if (key != null)
-            {
-                if (key != "windowCaption")
-                {
-                    return;
-                }
+            if (key == "windowCaption")
                 this.Text = value.Replace("valtenix", "桌面亦歌[mini版]");
-            }
         }
 
         private void ygDeskArea_SizeChanged(object sender, EventArgs e)
